@@ -54,15 +54,11 @@ namespace Heyzap
 
 public static class Admob
 {
-	static bool interstitial;
-
 	/// <summary>Setting it true asks for an interstitial.</summary>
 	public static bool showInterstitial
 	{
-		get => interstitial;
 		set
 		{
-			interstitial = value;
 			if (value)
 				Console.WriteLine("AdMob interstitial requested");
 		}
