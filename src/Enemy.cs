@@ -34,8 +34,11 @@ public class Enemy : MonoBehaviour
         // Match own height so turning stays level and moving never changes altitude.
         targetPosition.y = transform.position.y;
 
-        Quaternion m = Quaternion.LookRotation((targetPosition - transform.position).normalized);
-        transform.rotation = Quaternion.Lerp(transform.rotation, m, Time.deltaTime * 5.0f);
+        if (Vector3.Distance(targetPosition, transform.position) > 0)
+        {
+            Quaternion m = Quaternion.LookRotation((targetPosition - transform.position).normalized);
+            transform.rotation = Quaternion.Lerp(transform.rotation, m, Time.deltaTime * 5.0f);
+        }
         transform.position = Vector3.MoveTowards(transform.position, targetPosition, Time.deltaTime * Speed); 
     }
 }

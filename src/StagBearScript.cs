@@ -65,6 +65,7 @@ if(Application.loadedLevelName == "Bear6"){
 			}
 			// The one-second delay lets the death animation play before the object is removed.
 			Destroy(gameObject, 1f);
+			enabled = false;
 		}
 		}
 		if(target_two)
@@ -80,6 +81,7 @@ if(Application.loadedLevelName == "Bear6"){
 				Destroy(newFX, DecayDuration);
 			}
 			Destroy(gameObject, 1f);
+			enabled = false;
 		}
 		}
 		if(target_three)
@@ -95,6 +97,7 @@ if(Application.loadedLevelName == "Bear6"){
 				Destroy(newFX, DecayDuration);
 			}
 			Destroy(gameObject, 1f);
+			enabled = false;
 		}
 		}
 		if(target_four)
@@ -110,6 +113,7 @@ if(Application.loadedLevelName == "Bear6"){
 				Destroy(newFX, DecayDuration);
 			}
 			Destroy(gameObject, 1f);
+			enabled = false;
 		}
 		}
 		if(target_five)
@@ -125,6 +129,7 @@ if(Application.loadedLevelName == "Bear6"){
 				Destroy(newFX, DecayDuration);
 			}
 			Destroy(gameObject, 1f);
+			enabled = false;
 		}
 		}
 		
@@ -146,6 +151,7 @@ if(Application.loadedLevelName == "Bear6"){
 				Destroy(newFX, DecayDuration);
 			}
 			Destroy(gameObject, 1f);
+			enabled = false;
 		}
 		}
 		if(target_two)
@@ -161,6 +167,7 @@ if(Application.loadedLevelName == "Bear6"){
 				Destroy(newFX, DecayDuration);
 			}
 			Destroy(gameObject, 1f);
+			enabled = false;
 		}
 		}
 		if(target_three)
@@ -176,6 +183,7 @@ if(Application.loadedLevelName == "Bear6"){
 				Destroy(newFX, DecayDuration);
 			}
 			Destroy(gameObject, 1f);
+			enabled = false;
 		}
 		}
 		if(target_four)
@@ -191,6 +199,7 @@ if(Application.loadedLevelName == "Bear6"){
 				Destroy(newFX, DecayDuration);
 			}
 			Destroy(gameObject, 1f);
+			enabled = false;
 		}
 		}
 }else if(Application.loadedLevelName == "Bear4"){
@@ -208,6 +217,7 @@ if(Application.loadedLevelName == "Bear6"){
 				Destroy(newFX, DecayDuration);
 			}
 			Destroy(gameObject, 1f);
+			enabled = false;
 		}
 		}
 		if(target_two)
@@ -223,6 +233,7 @@ if(Application.loadedLevelName == "Bear6"){
 				Destroy(newFX, DecayDuration);
 			}
 			Destroy(gameObject, 1f);
+			enabled = false;
 		}
 		}
 } else if(Application.loadedLevelName == "Bear3"){
@@ -239,6 +250,7 @@ if(Application.loadedLevelName == "Bear6"){
 				Destroy(newFX, DecayDuration);
 			}
 			Destroy(gameObject, 1f);
+			enabled = false;
 		}
 		}
 		if(target_two)
@@ -254,6 +266,7 @@ if(Application.loadedLevelName == "Bear6"){
 				Destroy(newFX, DecayDuration);
 			}
 			Destroy(gameObject, 1f);
+			enabled = false;
 		}
 		}
 }else if(Application.loadedLevelName == "Bear2"){
@@ -270,6 +283,7 @@ if(Application.loadedLevelName == "Bear6"){
 				Destroy(newFX, DecayDuration);
 			}
 			Destroy(gameObject, 1f);
+			enabled = false;
 		}
 		}
 		if(target_two)
@@ -285,6 +299,7 @@ if(Application.loadedLevelName == "Bear6"){
 				Destroy(newFX, DecayDuration);
 			}
 			Destroy(gameObject, 1f);
+			enabled = false;
 		}
 		}
 } else if(Application.loadedLevelName == "Bear1"){
@@ -301,6 +316,7 @@ if(Application.loadedLevelName == "Bear6"){
 				Destroy(newFX, DecayDuration);
 			}
 			Destroy(gameObject, 1f);
+			enabled = false;
 		}
 		}
 		if(target_two)
@@ -316,6 +332,7 @@ if(Application.loadedLevelName == "Bear6"){
 				Destroy(newFX, DecayDuration);
 			}
 			Destroy(gameObject, 1f);
+			enabled = false;
 		}
 		}
 }

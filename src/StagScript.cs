@@ -60,10 +60,11 @@ if (Application.loadedLevelName == "Scene14")
                   // creature's own one-second removal.
                   Destroy(go,DecayDuration);
                 }    
-              // The one-second delay lets the death animation show before removal. Update keeps
-              // running during that second, so movement continues, and while still in range this
-              // block repeats each frame, playing death again and spawning another effect.
+              // The one-second delay lets the death animation show before removal. Turning the
+              // script off stops movement during that second and keeps this block from repeating
+              // each frame while still in range.
               Destroy(gameObject,1);
+              enabled = false;
              
              }
          } 
@@ -82,6 +83,7 @@ if (Application.loadedLevelName == "Scene14")
                   Destroy(go,DecayDuration);
                 }    
               Destroy(gameObject,1);
+              enabled = false;
              
              }
          } 	
@@ -98,6 +100,7 @@ if (Application.loadedLevelName == "Scene14")
                   Destroy(go,DecayDuration);
                 }    
               Destroy(gameObject,1);
+              enabled = false;
              
              }
          } 
@@ -114,6 +117,7 @@ if (Application.loadedLevelName == "Scene14")
                   Destroy(go,DecayDuration);
                 }    
               Destroy(gameObject,1);
+              enabled = false;
              
              }
          } 
@@ -130,6 +134,7 @@ if (Application.loadedLevelName == "Scene14")
                   Destroy(go,DecayDuration);
                 }    
               Destroy(gameObject,1);
+              enabled = false;
              
              }
          } 
@@ -152,6 +157,7 @@ if (Application.loadedLevelName == "Scene13")
                   Destroy(go,DecayDuration);
                 }    
               Destroy(gameObject,1);
+              enabled = false;
              
              }
          } 
@@ -168,6 +174,7 @@ if (Application.loadedLevelName == "Scene13")
                   Destroy(go,DecayDuration);
                 }    
               Destroy(gameObject,1);
+              enabled = false;
              
              }
          } 	
@@ -184,6 +191,7 @@ if (Application.loadedLevelName == "Scene13")
                   Destroy(go,DecayDuration);
                 }    
               Destroy(gameObject,1);
+              enabled = false;
              
              }
          } 
@@ -200,6 +208,7 @@ if (Application.loadedLevelName == "Scene13")
                   Destroy(go,DecayDuration);
                 }    
               Destroy(gameObject,1);
+              enabled = false;
              
              }
          } 
@@ -219,6 +228,7 @@ else if(Application.loadedLevelName == "Scene12")
                   Destroy(go,DecayDuration);
                 }    
               Destroy(gameObject,1);
+              enabled = false;
              
              }
          } 	
@@ -235,6 +245,7 @@ else if(Application.loadedLevelName == "Scene12")
                   Destroy(go,DecayDuration);
                 }    
               Destroy(gameObject,1);
+              enabled = false;
              
              }
          } 
@@ -254,6 +265,7 @@ else if(Application.loadedLevelName == "Scene11")
                   Destroy(go,DecayDuration);
                 }    
               Destroy(gameObject,1);
+              enabled = false;
              
              }
          } 
@@ -270,6 +282,7 @@ else if(Application.loadedLevelName == "Scene11")
                   Destroy(go,DecayDuration);
                 }    
               Destroy(gameObject,1);
+              enabled = false;
              
              }
          } 
@@ -289,6 +302,7 @@ else if(Application.loadedLevelName == "Scene10")
                   Destroy(go,DecayDuration);
                 }    
               Destroy(gameObject,1);
+              enabled = false;
              
              }
          } 
@@ -305,6 +319,7 @@ else if(Application.loadedLevelName == "Scene10")
                   Destroy(go,DecayDuration);
                 }    
               Destroy(gameObject,1);
+              enabled = false;
              
              }
          } 
@@ -325,6 +340,7 @@ else if(Application.loadedLevelName == "Scene8")
                   Destroy(go,DecayDuration);
                 }    
               Destroy(gameObject,1);
+              enabled = false;
              
              }
          } 
@@ -341,6 +357,7 @@ else if(Application.loadedLevelName == "Scene8")
                   Destroy(go,DecayDuration);
                 }    
               Destroy(gameObject,1);
+              enabled = false;
              
              }
          } 

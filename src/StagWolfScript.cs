@@ -56,6 +56,7 @@ public class StagWolfScript : MonoBehaviour {
 					// The one-second delay leaves time for the death animation to play before the
 					// object goes.
 					Destroy (this.gameObject, 1f);
+					enabled = false;
 				}
 			}
 			
@@ -71,6 +72,7 @@ public class StagWolfScript : MonoBehaviour {
 					}
 					
 					Destroy (this.gameObject, 1f);
+					enabled = false;
 				}
 			}
 			
@@ -86,6 +88,7 @@ public class StagWolfScript : MonoBehaviour {
 					}
 					
 					Destroy (this.gameObject, 1f);
+					enabled = false;
 				}
 			}
 			
@@ -101,6 +104,7 @@ public class StagWolfScript : MonoBehaviour {
 					}
 					
 					Destroy (this.gameObject, 1f);
+					enabled = false;
 				}
 			}
 			
@@ -116,6 +120,7 @@ public class StagWolfScript : MonoBehaviour {
 					}
 					
 					Destroy (this.gameObject, 1f);
+					enabled = false;
 				}
 			}
 		}
@@ -138,6 +143,7 @@ public class StagWolfScript : MonoBehaviour {
 					
 					
 					Destroy (this.gameObject, 1f);
+					enabled = false;
 				}
 			}
 			
@@ -153,6 +159,7 @@ public class StagWolfScript : MonoBehaviour {
 					}
 					
 					Destroy (this.gameObject, 1f);
+					enabled = false;
 				}
 			}
 			
@@ -168,6 +175,7 @@ public class StagWolfScript : MonoBehaviour {
 					}
 					
 					Destroy (this.gameObject, 1f);
+					enabled = false;
 				}
 			}
 			
@@ -183,6 +191,7 @@ public class StagWolfScript : MonoBehaviour {
 					}
 					
 					Destroy (this.gameObject, 1f);
+					enabled = false;
 				}
 			}
 		}
@@ -202,6 +211,7 @@ public class StagWolfScript : MonoBehaviour {
 					}
 					
 					Destroy (this.gameObject, 1f);
+					enabled = false;
 				}
 			}
 			
@@ -217,6 +227,7 @@ public class StagWolfScript : MonoBehaviour {
 					}
 					
 					Destroy (this.gameObject, 1f);
+					enabled = false;
 				}
 			}
 		}
@@ -235,6 +246,7 @@ public class StagWolfScript : MonoBehaviour {
 					}
 					
 					Destroy (this.gameObject, 1f);
+					enabled = false;
 				}
 			}
 			
@@ -250,6 +262,7 @@ public class StagWolfScript : MonoBehaviour {
 					}
 					
 					Destroy (this.gameObject, 1f);
+					enabled = false;
 				}
 			}
 		}
@@ -268,6 +281,7 @@ public class StagWolfScript : MonoBehaviour {
 					}
 					
 					Destroy (this.gameObject, 1f);
+					enabled = false;
 				}
 			}
 			
@@ -283,6 +297,7 @@ public class StagWolfScript : MonoBehaviour {
 					}
 					
 					Destroy (this.gameObject, 1f);
+					enabled = false;
 				}
 			}
 		}
@@ -303,6 +318,7 @@ public class StagWolfScript : MonoBehaviour {
 					
 				
 					Destroy (this.gameObject, 1f);
+					enabled = false;
 				}
 			}
 			
@@ -318,6 +334,7 @@ public class StagWolfScript : MonoBehaviour {
 					}
 					
 					Destroy (this.gameObject, 1f);
+					enabled = false;
 				}
 			}
 		}

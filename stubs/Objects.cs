@@ -65,7 +65,11 @@ namespace UnityEngine
 		public T GetComponent<T>() => gameObject.GetComponent<T>();
 	}
 
-	public class Behaviour : Component { }
+	public class Behaviour : Component
+	{
+		/// <summary>A behaviour turned off gets no Start, Update or OnGUI.</summary>
+		public bool enabled = true;
+	}
 
 	public class MonoBehaviour : Behaviour
 	{

@@ -116,14 +116,14 @@ namespace UnityEngine
 		public static void Click(float x, float y) => click = (x, y);
 
 		/// <summary>
-		/// Awake then Start for each new MonoBehaviour, Update for each, OnGUI for each, the destroys
-		/// that are due, then a pending level load.
+		/// Awake then Start for each new enabled MonoBehaviour, Update for each, OnGUI for each, the
+		/// destroys that are due, then a pending level load.
 		/// </summary>
 		public static void Frame(float seconds)
 		{
 			Time.deltaTime = seconds * Time.timeScale;
 			time += Time.deltaTime;
-			var behaviours = scene.SelectMany(o => o.components).OfType<MonoBehaviour>().ToList();
+			var behaviours = scene.SelectMany(o => o.components).OfType<MonoBehaviour>().Where(b => b.enabled).ToList();
 			foreach (var behaviour in behaviours.Where(b => !b.started))
 			{
 				behaviour.started = true;

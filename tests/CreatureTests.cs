@@ -22,6 +22,9 @@ public class CreatureTests : GameTest
 		Run("wait 0.06");
 		Assert.Equal("death", creature.GetComponent<Animation>().playing);
 		GameObject decay = Named("DecayFX(Clone)");
+		Run("wait 0.1");
+		Assert.Single(Player.scene, o => o.name == "DecayFX(Clone)");
+		Assert.Equal(0.52f, creature.transform.position.x, 3);
 
 		Run("wait 0.5");
 		Assert.False(decay);
