@@ -16,7 +16,7 @@ public class Timer : MonoBehaviour {
 
 	public float timer = 3f;
 	public GUIText GUI_text;
-	private int temp;
+	private int secondsLeft;
 
 	public GameObject[] lion;
 	public GameObject[] Stag;
@@ -61,9 +61,9 @@ public class Timer : MonoBehaviour {
 		timer -= Time.deltaTime;
 
 		// Truncates toward zero, e.g. 2.7 seconds shows as 2.
-		temp = (int)timer;
+		secondsLeft = (int)timer;
 
-		GUI_text.text = temp.ToString();
+		GUI_text.text = secondsLeft.ToString();
 
 		if (Application.loadedLevelName == "Scene8") {
 
@@ -216,7 +216,7 @@ public class Timer : MonoBehaviour {
 	void OnGUI()
 	{
 
-		GUI.Label (new Rect(Screen.width*0.88f,Screen.height*0.03f,Screen.width*0.1f,Screen.height*0.1f)," "+temp.ToString(), skin.customStyles[17]);
+		GUI.Label (new Rect(Screen.width*0.88f,Screen.height*0.03f,Screen.width*0.1f,Screen.height*0.1f)," "+secondsLeft.ToString(), skin.customStyles[17]);
 
 
 		// Any GUI pass without a click resets time scale to 1, so the overlays below must run
