@@ -36,8 +36,8 @@ public class Enemy : MonoBehaviour
 
         if (Vector3.Distance(targetPosition, transform.position) > 0)
         {
-            Quaternion m = Quaternion.LookRotation((targetPosition - transform.position).normalized);
-            transform.rotation = Quaternion.Lerp(transform.rotation, m, Time.deltaTime * 5.0f);
+            Quaternion targetRotation = Quaternion.LookRotation((targetPosition - transform.position).normalized);
+            transform.rotation = Quaternion.Lerp(transform.rotation, targetRotation, Time.deltaTime * 5.0f);
         }
         transform.position = Vector3.MoveTowards(transform.position, targetPosition, Time.deltaTime * Speed); 
     }
